@@ -12,7 +12,6 @@ using System.Threading;
 using System.Threading.Tasks;
 using Newtonsoft.Json;
 using TorlaTia.Api.V2.Dataset.Client;
-using TorlaTia.Api.V2.Dataset.Model;
 
 namespace TorlaTia.Api.V2.Dataset.Api
 {
